@@ -504,15 +504,15 @@ namespace eLearning
                 }
 
                 // Application local profile path
-                MyDir = System.IO.Path.GetTempPath() + "ValroRen\\";
+                MyDir = System.IO.Path.GetTempPath() + "ValroRen" + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(MyDir))
                     Directory.CreateDirectory(MyDir);
 
-                MyDir += "eLearning\\";
+                MyDir += "eLearning" + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(MyDir))
                     Directory.CreateDirectory(MyDir);
 
-                MyDir = MyDir + ElearningClassroomInfo.ClassID.ToString() + "[" + ElearningClassroomInfo.SecID.ToString() + "]\\";
+                MyDir = MyDir + ElearningClassroomInfo.ClassID.ToString() + "[" + ElearningClassroomInfo.SecID.ToString() + "]" + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(MyDir))
                     Directory.CreateDirectory(MyDir);
 
@@ -523,7 +523,7 @@ namespace eLearning
                 try
                 {
                     Random rnd = new Random();
-                    string cnrnd = rnd.Next().ToString() + "\\";
+                    string cnrnd = rnd.Next().ToString() + Path.DirectorySeparatorChar;
                     if (!Directory.Exists(MyDir + cnrnd))
                         Directory.CreateDirectory(MyDir + cnrnd);
                     MyDir += cnrnd;
@@ -536,7 +536,7 @@ namespace eLearning
                 }
 
                 // Lesson icons path
-                IconDir = MyDir + "IC\\";
+                IconDir = MyDir + "IC" + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(IconDir))
                     Directory.CreateDirectory(IconDir);
 
@@ -1385,7 +1385,7 @@ namespace eLearning
                         string fn = sr.ReadLine();
                         AppendData(bWriter, ClassID, srcDir, fn, ref alFileNames);
 
-                        using (StreamReader src = new StreamReader(srcDir + filename, Encoding.UTF8))
+                        using (StreamReader src = new StreamReader(srcDir + fn, Encoding.UTF8))
                         {
                             string tp = src.ReadLine();
                             int iP = 1;
@@ -1418,6 +1418,11 @@ namespace eLearning
                             }
                             src.Close();
                         }
+                    }
+                    else if (tmpstr == MEDIA_FlashCardButton)
+                    {
+                        tmpstr = sr.ReadLine();
+                        CollectAlbumlistInfo(srcDir, bWriter, ClassID, ref alFileNames, tmpstr.Replace(".m3x", ""));
                     }
                     else if (tmpstr == MEDIA_PictureButton)
                     {
