@@ -672,7 +672,7 @@ namespace eLearning
         {
             try
             {
-                Process.Start("Explorer.exe", MyeLearningData.UserDir);
+                Process.Start("Explorer.exe", "\"" + MyeLearningData.UserDir.TrimEnd('\\') + "\"");
             }
             catch {}
         }
@@ -858,7 +858,7 @@ namespace eLearning
         {
             try
             {
-                Process.Start("Explorer.exe", MyeLearningData.PdfPathDir);
+                Process.Start("Explorer.exe", MyeLearningData.PdfPathDir.TrimEnd('\\'));
             }
             catch {}
         }

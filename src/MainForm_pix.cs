@@ -650,7 +650,7 @@ namespace eLearning
             if (url.Contains("valroren://"))
             {
                 Int32 TgUrlStart = url.IndexOf("valroren://");
-                url = url.Substring(TgUrlStart + 14);
+                url = url.Substring(TgUrlStart + 11);
 
                 if (url == null)
                     return true;
@@ -776,7 +776,7 @@ namespace eLearning
                                 File.Copy(MyeLearningData.MyDir + FileName, DownloadPath + FileName, true);
                         }
                         MessageBox.Show("ذخیره فایلها با موفقیت انجام شد.", "ذخیره فایل", MessageBoxButtons.OK, MessageBoxIcon.Asterisk, MessageBoxDefaultButton.Button1, MessageBoxOptions.RightAlign | MessageBoxOptions.RtlReading);
-                        Process.Start("Explorer.exe", DownloadPath);
+                        Process.Start("Explorer.exe", DownloadPath.TrimEnd('\\'));
                     }
                 }
             }

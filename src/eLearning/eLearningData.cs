@@ -158,7 +158,7 @@ namespace eLearning
 
             try
             {
-                System.Diagnostics.Process.Start("notepad.exe", sfile);
+                System.Diagnostics.Process.Start("notepad.exe", "\"" + sfile + "\"");
             }
             catch
             {
@@ -541,19 +541,19 @@ namespace eLearning
                     Directory.CreateDirectory(IconDir);
 
                 // Application profile path
-                UserDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + "\\ValroRen\\";
+                UserDir = Environment.GetFolderPath(Environment.SpecialFolder.Personal) + Path.DirectorySeparatorChar + "ValroRen" + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(UserDir))
                     Directory.CreateDirectory(UserDir);
 
-                UserDir = UserDir + ElearningClassroomInfo.ClassTitle + " [" + ElearningClassroomInfo.SecID.ToString() + "]\\";
+                UserDir = UserDir + ElearningClassroomInfo.ClassTitle + " [" + ElearningClassroomInfo.SecID.ToString() + "]" + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(UserDir))
                     Directory.CreateDirectory(UserDir);
 
                 // Application user profile
-                QDir = UserDir + "Q\\";
+                QDir = UserDir + "Q" + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(QDir))
                     Directory.CreateDirectory(QDir);
-                UserDir += "Notes\\";
+                UserDir += "Notes" + Path.DirectorySeparatorChar;
                 if (!Directory.Exists(UserDir))
                     Directory.CreateDirectory(UserDir);
 

@@ -20,6 +20,7 @@ namespace eLearning.Tests
         public static readonly string Repo = FindRepo();
         public static readonly string Root = Compile();
         public static readonly string Log = Path.Combine(Root, "programs.log");
+        public static readonly string Home = Environment.GetEnvironmentVariable("HOME") + "/";
 
         static string FindRepo()
         {
@@ -31,13 +32,14 @@ namespace eLearning.Tests
 
         static string Compile()
         {
+            Assert.Equal("/tmp/eLearning.Tests.home", Environment.GetEnvironmentVariable("HOME"));
+            if (Directory.Exists("/tmp/eLearning.Tests.home"))
+                Directory.Delete("/tmp/eLearning.Tests.home", true);
             string root = Path.Combine(Path.GetTempPath(), "eLearningTests" + Guid.NewGuid().ToString("N")) + "/";
             Directory.CreateDirectory(root + "Data/res");
             foreach (string f in Directory.GetFiles(Repo + "Data/res"))
                 File.Copy(f, root + "Data/res/" + Path.GetFileName(f));
-            // the learner's HOME (notes, results, registry) and the host programs the code starts
-            Environment.SetEnvironmentVariable("HOME", root + "home");
-            Directory.CreateDirectory(root + "home");
+            // the host programs the code starts
             Directory.CreateDirectory(root + "programs");
             foreach (string p in new[] { "Explorer.exe", "notepad.exe", "IExplore.exe" })
             {
@@ -54,25 +56,41 @@ namespace eLearning.Tests
             return root;
         }
 
-        /// <summary>Answers the next modal dialogs (message boxes, folder and file dialogs).</summary>
-        public static void Answer(DialogResult result, int count = 1)
+        /// <summary>Answers the next modal dialogs (message boxes, folder and file dialogs) in turn.</summary>
+        public static void Answer(params DialogResult[] results)
         {
+            int next = 0;
             Timer t = new Timer();
             t.Interval = 50;
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (f.Modal && !(f is RegisterSnForm))
+                    if (f.Modal && f.Visible && !(f is RegisterSnForm) && f.DialogResult == DialogResult.None)
                     {
-                        f.DialogResult = result;
-                        if (--count == 0)
+                        // a file dialog takes its name only through its Save button
+                        Button save = Controls(f).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
+                        if (save != null && results[next] == DialogResult.OK)
+                            save.PerformClick();
+                        else
+                            f.DialogResult = results[next];
+                        if (++next == results.Length)
                             t.Dispose();
                         return;
                     }
                 }
             };
             t.Start();
+        }
+
+        static System.Collections.Generic.IEnumerable<Control> Controls(Control parent)
+        {
+            foreach (Control c in parent.Controls)
+            {
+                yield return c;
+                foreach (Control d in Controls(c))
+                    yield return d;
+            }
         }
 
         public static void Pump(Func<bool> done, int seconds = 20)

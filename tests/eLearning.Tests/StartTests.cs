@@ -20,6 +20,8 @@ namespace eLearning.Tests
         [Fact]
         public void StartShowsTheLessonListWithIconsAndVisitMarks()
         {
+            if (Directory.Exists(Home + "ValroRen"))
+                Directory.Delete(Home + "ValroRen", true);
             MainForm form = Open();
             ListView list = Get<ListView>(form, "LessonlistView");
             Assert.Equal(2, list.Items.Count);
