@@ -35,6 +35,8 @@ namespace eLearning
         private WaveFileWriter MyWriter = null;
         private string MyWriterFileName = "";
         private bool bRecordStep = false;
+        private long StepBytes;
+        private long StepTarget;
         private object WriterLock = new object();
 
         public bool bIsRecordingMode = false;
@@ -147,7 +149,12 @@ namespace eLearning
             lock (WriterLock)
             {
                 if (MyWriter != null && bRecordStep)
-                    MyWriter.Write(e.Buffer, 0, e.BytesRecorded);
+                {
+                    // the learner's turn lasts as long as the line's sound
+                    int n = (int)Math.Min(e.BytesRecorded, StepTarget - StepBytes);
+                    MyWriter.Write(e.Buffer, 0, n);
+                    StepBytes += n;
+                }
             }
         }
 
@@ -175,7 +182,15 @@ namespace eLearning
                 ((ConversationForm)MyOwner).WListSelectRow(index);
 
             lock (WriterLock)
+            {
                 bRecordStep = StepRecord[CurrentStep];
+                StepBytes = 0;
+                if (bRecordStep)
+                {
+                    WaveFormat format = MyWriter.WaveFormat;
+                    StepTarget = (long)(StepLength.TotalSeconds * format.SampleRate) * format.BlockAlign;
+                }
+            }
             if (!StepRecord[CurrentStep])
             {
                 MyMpegFile = new MpegFile(MyFiles[index]);
@@ -208,7 +223,10 @@ namespace eLearning
                 return;
 
             TimeSpan elapsed = StepClock.Elapsed;
-            if (elapsed >= StepLength)
+            bool bDone;
+            lock (WriterLock)
+                bDone = bRecordStep ? StepBytes >= StepTarget : elapsed >= StepLength;
+            if (bDone)
             {
                 EndStep();
                 if (++CurrentStep < StepIndex.Count)

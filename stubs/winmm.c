@@ -93,6 +93,13 @@ static void sleep_ms(int ms)
     nanosleep(&ts, NULL);
 }
 
+static long now_ms(void)
+{
+    struct timespec ts;
+    clock_gettime(CLOCK_MONOTONIC, &ts);
+    return ts.tv_sec * 1000L + ts.tv_nsec / 1000000L;
+}
+
 static void hand_back(DEVICE *d, WAVEHDR *hdr)
 {
     hdr->dwFlags = (hdr->dwFlags & ~WHDR_INQUEUE) | WHDR_DONE;
@@ -144,10 +151,11 @@ static void *device_main(void *arg)
 
         /* the buffer lasts as long as its bytes play (or record) in real time */
         long total_ms = d->bytesPerSec ? (1000L * hdr->dwBufferLength) / d->bytesPerSec : 0;
-        long done_ms = 0;
+        long done_ms = 0, last_ms = now_ms();
         int dropped = 0;
         while (done_ms < total_ms) {
             sleep_ms(5);
+            long t = now_ms();
             pthread_mutex_lock(&d->lock);
             dropped = (d->generation != generation) || (d->input && !d->started);
             int paused = d->paused;
@@ -155,7 +163,8 @@ static void *device_main(void *arg)
             if (dropped)
                 break;
             if (!paused)
-                done_ms += 5;
+                done_ms += t - last_ms;
+            last_ms = t;
         }
         if (dropped)
             continue;

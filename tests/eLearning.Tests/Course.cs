@@ -56,24 +56,33 @@ namespace eLearning.Tests
             return root;
         }
 
-        /// <summary>Answers the next modal dialogs (message boxes, folder and file dialogs) in turn.</summary>
-        public static void Answer(params DialogResult[] results)
+        /// <summary>
+        /// Answers the next modal dialogs (message boxes, folder and file dialogs) in turn;
+        /// a file name answers a file dialog with that name.
+        /// </summary>
+        public static void Answer(params object[] results)
         {
             int next = 0;
+            Form last = null;
             Timer t = new Timer();
             t.Interval = 50;
             t.Tick += delegate
             {
                 foreach (Form f in Application.OpenForms.Cast<Form>().ToArray())
                 {
-                    if (f.Modal && f.Visible && !(f is RegisterSnForm) && f.DialogResult == DialogResult.None)
+                    if (f.Modal && f.Visible && !(f is RegisterSnForm) && f != last)
                     {
+                        last = f;
                         // a file dialog takes its name only through its Save button
                         Button save = Controls(f).OfType<Button>().FirstOrDefault(b => b.Text == "Save");
-                        if (save != null && results[next] == DialogResult.OK)
+                        if (results[next] is string)
+                            Controls(f).OfType<ComboBox>().First(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = (string)results[next];
+                        if (save != null && !(results[next] is DialogResult))
+                            save.PerformClick();
+                        else if (save != null && (DialogResult)results[next] == DialogResult.OK)
                             save.PerformClick();
                         else
-                            f.DialogResult = results[next];
+                            f.DialogResult = (DialogResult)results[next];
                         if (++next == results.Length)
                             t.Dispose();
                         return;
@@ -125,6 +134,8 @@ namespace eLearning.Tests
         /// </summary>
         public static MainForm Open()
         {
+            // events of the background worker and sound come back on this thread, as in the program
+            System.Threading.SynchronizationContext.SetSynchronizationContext(new WindowsFormsSynchronizationContext());
             MainForm form = new MainForm();
             Set(form, "MyApplicationBaseDir", Root);
             eLearningData data = new eLearningData(Root);
