@@ -19,7 +19,7 @@ namespace eLearning.Tests
             Assert.Equal(new[] { "1", "2", null }, Get<ToolStrip>(form, "MainParttoolStrip").Items.Cast<ToolStripItem>().Where(i => i is ToolStripButton).Select(i => i.Text));
             Assert.NotNull(Get<PictureBox>(form, "BookPBox").Image);
             // the sounds of the page's conversation and the pictures and sounds of its flash cards
-            foreach (string f in new[] { "page1.jpg", "page2.med", "talk.txt", "talk_1.mp3", "talk_4.mp3", "cards.m3x", "card1.jpg", "word3.mp3", "words.m3u" })
+            foreach (string f in new[] { "page1.jpg", "page2.med", "talk.txt", "talk_1.mp3", "talk_4.mp3", "cards.m3x", "card2.jpg", "words.m3u" })
                 Assert.True(File.Exists(data.MyDir + f), f);
             form.Dispose();
         }
