@@ -566,6 +566,7 @@ namespace eLearning
             }
 
             MainAcctoolStrip.Items.AddRange(acItems);
+            MainAcctoolStrip.PerformLayout();
             MainAcctoolStrip.Width = BtnCount * MainAcctoolStrip.Items[0].Width + 4;
             MainAcctoolStrip.Top = MainParttoolStrip.Top;
             MainAcctoolStrip.Height = MainParttoolStrip.Height;

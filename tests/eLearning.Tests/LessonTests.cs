@@ -95,13 +95,16 @@ namespace eLearning.Tests
             ((CheckBox)PageControl(form, "checkbox_1")).Checked = true;
             ((CheckBox)PageControl(form, "checkbox_2")).Checked = true;
             PageControl(form, "textbox_3").Text = "i am fine";
+            // the quiz buttons are laid out in the page's tool strip, not in its hidden overflow
+            ToolStripItem[] quiz = Get<ToolStrip>(form, "MainAcctoolStrip").Items.Cast<ToolStripItem>().Skip(3).ToArray();
+            Assert.All(quiz, b => Assert.Equal(ToolStripItemPlacement.Main, b.Placement));
             Answer(DialogResult.OK);
-            Call(form, "QPanelCheckBtn_Click", null, null);
+            quiz[0].PerformClick();
             Assert.Equal(Color.Green, PageControl(form, "textbox_3").BackColor);
             Assert.Equal(Color.Brown, PageControl(form, "checkbox_2").BackColor);
             Assert.Contains("2 از 3", Data(form).QPanelAnalize(Root));
 
-            Call(form, "QpanelAnswerBtn_Click", null, null);
+            quiz[1].PerformClick();
             Assert.False(((CheckBox)PageControl(form, "checkbox_2")).Checked);
             form.Dispose();
         }

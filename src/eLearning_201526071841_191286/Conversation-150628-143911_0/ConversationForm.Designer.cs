@@ -194,6 +194,7 @@ namespace eLearning
             rowsCellStyle.SelectionForeColor = System.Drawing.Color.FromArgb(38, 50, 56);
             rowsCellStyle.WrapMode = System.Windows.Forms.DataGridViewTriState.True;
             this.WListBox2.RowsDefaultCellStyle = rowsCellStyle;
+            this.WListBox2.RowTemplate.Height = 80;
             this.WListBox2.SelectionMode = System.Windows.Forms.DataGridViewSelectionMode.FullRowSelect;
             this.WListBox2.ShowCellErrors = false;
             this.WListBox2.ShowCellToolTips = false;
