@@ -321,9 +321,10 @@ namespace eLearning
             PartItems[Counter1].Click += new EventHandler(NextPart_Btn_Click);
 
             MainParttoolStrip.Items.AddRange(PartItems);
+            MainParttoolStrip.Show();
+            MainParttoolStrip.PerformLayout();
             MainParttoolStrip.Top = (MediaBarpanel.ClientSize.Height - MainParttoolStrip.Height) / 2 + 1;
             MainParttoolStrip.Left = MediaBarpanel.ClientSize.Width - MainParttoolStrip.Width - MainParttoolStrip.Top;
-            MainParttoolStrip.Show();
             
             SelectPart(0);
         }
