@@ -208,7 +208,7 @@ namespace eLearning
                 if (!MyeLearningData.ExtractData(backgroundWorker1, SelectedLesson))
                     e.Cancel = true;
             }
-            catch { }
+            catch { e.Cancel = true; }
         }
 
         private void backgroundWorker1_ProgressChanged(object sender, ProgressChangedEventArgs e)
@@ -226,7 +226,10 @@ namespace eLearning
 
             // Error in extracting
             if (e.Cancelled)
+            {
+                MaintabControl_SelectedIndexChanged(null, null);
                 return;
+            }
 
             MainMenutoolStrip.Items.Clear();
             ToolStripItem[] MenutoolItems = new ToolStripItem[2*MyeLearningData.ElearningMainPartInfo.Count + 1];
@@ -512,7 +515,10 @@ namespace eLearning
 
                 Process.Start("IExplore.exe", url);
             }
-            catch {}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "خطا", MessageBoxButtons.OK, MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
         }
 
         private void LessonwebBrowser_Navigating(object sender, WebBrowserNavigatingEventArgs e)
@@ -521,7 +527,7 @@ namespace eLearning
                 return;
 
             string url = e.Url.ToString().ToLower();
-            e.Cancel = RunValroRenUrl(url);
+            e.Cancel = RunValroRenUrl(url.StartsWith("http") ? e.Url.ToString() : url);
         }
 
         private void LessonlistView_Click(object sender, EventArgs e)

@@ -275,6 +275,9 @@ namespace eLearning
                             Acc.bRequestQuery = true;
                         }
 
+                        if (ctrl == null)
+                            continue;
+
                         if (sCode.ToLower().Trim() == "<textbox>")
                         {
                             ctrl.Size = new Size((sValue.Length / 3 + 1) * 21, nH);
@@ -286,7 +289,7 @@ namespace eLearning
                         }
 
 
-                        SelectedPixOffset = (BookTabPage.ClientSize.Width - BookPBox.Image.Width) / 2;
+                        SelectedPixOffset = BookPBox.Image == null ? 0 : (BookTabPage.ClientSize.Width - BookPBox.Image.Width) / 2;
                         try
                         {
                             if (BookPBox.Height > BookTabPage.ClientSize.Height)
@@ -315,7 +318,7 @@ namespace eLearning
         private void ReposCtrl()
         {
             Int32 PrevOffset = SelectedPixOffset;
-            SelectedPixOffset = (BookTabPage.ClientSize.Width - BookPBox.Image.Width) / 2;
+            SelectedPixOffset = BookPBox.Image == null ? 0 : (BookTabPage.ClientSize.Width - BookPBox.Image.Width) / 2;
 
             try
             {
@@ -539,7 +542,7 @@ namespace eLearning
                 acItems[ChildBtnCount] = new ToolStripButton();
                 acItems[ChildBtnCount].ToolTipText = "فهرست لغات جدید\n" + LessonDescLabel.Text;
                 acItems[ChildBtnCount].Image = Properties.Resources.wlist;
-                acItems[ChildBtnCount].Tag = 200;
+                acItems[ChildBtnCount].Tag = 201;
                 acItems[ChildBtnCount].BackColor = Color.Transparent;
                 acItems[ChildBtnCount].TextImageRelation = TextImageRelation.Overlay;
                 acItems[ChildBtnCount].Click += new EventHandler(WlistBtn_Click);
@@ -601,6 +604,8 @@ namespace eLearning
                             if (index > 0)
                                 Acc.ImmediateUrl = Acc.ImmediateUrl.Remove(index);
                         }
+                        else
+                            Acc.ImmediateUrl = "";
                     }
                     
                     Int32 Id = html.ToLower().IndexOf(".mp3\"");
@@ -632,7 +637,7 @@ namespace eLearning
             // External Web page Link
             if (url.Contains("http://"))
             {
-                if (!url.Contains("valroren.example/inappbrowser"))
+                if (!url.ToLower().Contains("valroren.example/inappbrowser"))
                 {
                     OpenExternalWebPage(url, true);
                     return true;
@@ -717,6 +722,7 @@ namespace eLearning
 
                     if (dlg.CorrectAnswer > 1)
                         MyeLearningData.SaveqData(SelectedLesson, SelectedSubPart, dlg.CorrectAnswer, dlg.WrongAnswer);
+                    dlg.Dispose();
                 }
             }
             catch { }
@@ -734,6 +740,7 @@ namespace eLearning
                     PronunciationForm dlg = new PronunciationForm(MyeLearningData.MyDir, FileName);
                     dlg.Text = CapString;
                     dlg.ShowDialog();
+                    dlg.Dispose();
                 }
             }
             catch { }
@@ -754,6 +761,7 @@ namespace eLearning
 
                     if (dlg.CorrectAnswer > 1)
                         MyeLearningData.SaveqData(SelectedLesson, SelectedSubPart, dlg.CorrectAnswer, dlg.WrongAnswer);
+                    dlg.Dispose();
                 }
             }
             catch { }

@@ -68,7 +68,7 @@ namespace eLearning
                 VideoMediaPlayer.Ctlcontrols.stop();
             }
             catch { }
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             if (WindowState != FormWindowState.Normal)
                 WindowState = FormWindowState.Normal;
             Hide();

@@ -21,6 +21,7 @@ namespace eLearning
             {
                 if (BookPBox.Image != null)
                     BookPBox.Image.Dispose();
+                BookPBox.Image = null;
             }
             catch { }
 
@@ -87,7 +88,7 @@ namespace eLearning
                     BookPBox.Image.Dispose();
             }
             catch { }
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             if (WindowState != FormWindowState.Normal)
                 WindowState = FormWindowState.Normal;
             Hide();

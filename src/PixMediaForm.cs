@@ -24,6 +24,7 @@ namespace eLearning
             {
                 if (BookPBox.Image != null)
                     BookPBox.Image.Dispose();
+                BookPBox.Image = null;
             }
             catch { }
 
@@ -106,7 +107,7 @@ namespace eLearning
                     BookPBox.Image.Dispose();
             }
             catch { }
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             if (WindowState != FormWindowState.Normal)
                 WindowState = FormWindowState.Normal;
             Hide();

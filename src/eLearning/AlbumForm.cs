@@ -40,7 +40,12 @@ namespace eLearning
                     line = line.Substring(j+1);
                     
                     j = line.IndexOf(';');
-                    if (j < 0) break;
+                    if (j < 0)
+                    {
+                        alLyricsEn.RemoveAt(alLyricsEn.Count - 1);
+                        alAnswer.RemoveAt(alAnswer.Count - 1);
+                        break;
+                    }
                     alPixFileName.Add(line.Remove(j));
 
                     line = line.Substring(j+1);
@@ -86,6 +91,7 @@ namespace eLearning
             try
             {
                 if (BookPBox.Image != null) BookPBox.Image.Dispose();
+                BookPBox.Image = null;
             }
             catch
             {
@@ -132,17 +138,17 @@ Wlabel.Text = "[" + (CurrentIndex + 1).ToString() + "/" + alLyricsEn.Count.ToStr
                     List<int> alOtherChoices = new List<int>(3);
 
                     Random r = new Random();
-                    int myrandom = r.Next(0, 3);
+                    int myrandom = r.Next(0, Math.Min(3, alLyricsEn.Count));
 
-                    while (alOtherChoices.Count < 2)
+                    while (alOtherChoices.Count < Math.Min(2, alLyricsEn.Count - 1))
                     {
                         int myrandomindex = r.Next(0, alLyricsEn.Count);
                         if (myrandomindex != CurrentIndex && !alOtherChoices.Contains(myrandomindex)) alOtherChoices.Add(myrandomindex);
                     }
                     alOtherChoices.Insert(myrandom, CurrentIndex);
                     rb1.Text = alLyricsEn[alOtherChoices[0]];
-                    rb2.Text = alLyricsEn[alOtherChoices[1]];
-                    rb3.Text = alLyricsEn[alOtherChoices[2]];
+                    rb2.Text = alOtherChoices.Count > 1 ? alLyricsEn[alOtherChoices[1]] : "";
+                    rb3.Text = alOtherChoices.Count > 2 ? alLyricsEn[alOtherChoices[2]] : "";
 
                     rb1.Checked = false;
                     rb2.Checked = false;
@@ -313,7 +319,7 @@ Wlabel.Text = "[" + (CurrentIndex + 1).ToString() + "/" + alLyricsEn.Count.ToStr
             s += "\nتعداد پاسخهای اشتباه : " + WrongAnswer.ToString();
             s += "\n\nتعداد پرسشهای آزمون : "+ alAnswer.Count.ToString();
 
-            s += "\n\nامتیاز کسب شده : " + (100 * CorrectAnswer / alAnswer.Count).ToString() + " %";
+            s += "\n\nامتیاز کسب شده : " + (alAnswer.Count == 0 ? 0 : 100 * CorrectAnswer / alAnswer.Count).ToString() + " %";
 
             MessageBox.Show(s, "نتیجه آزمون ", MessageBoxButtons.OK, MessageBoxIcon.Information, MessageBoxDefaultButton.Button1, MessageBoxOptions.RtlReading | MessageBoxOptions.RightAlign);
         }

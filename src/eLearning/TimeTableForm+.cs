@@ -67,7 +67,7 @@ namespace eLearning
             if (iduration < 0) iduration = 0;
 
             DateTime date = DateTime.Now;
-            var culture = GetPersianCalendar(ref date);
+            var culture = new System.Globalization.PersianCalendar();
             int nCounter = 1;
             int duration = (iduration + 1);
 

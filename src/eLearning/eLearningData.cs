@@ -834,7 +834,7 @@ namespace eLearning
                     WriteBinInt(bw, Convert.ToInt32(sr.ReadLine()), iEncode);
                     sr.ReadLine();
                     string l;
-                    while ((l = sr.ReadLine()) != "")
+                    while (!String.IsNullOrEmpty(l = sr.ReadLine()))
                         WriteBinString(bw, l, iEncode);
 
                     WriteBinString(bw, "null", iEncode);

@@ -22,6 +22,22 @@ namespace eLearning.Tests
             foreach (string f in new[] { "page1.jpg", "page2.med", "talk.txt", "talk_1.mp3", "talk_4.mp3", "cards.m3x", "card2.jpg", "words.m3u" })
                 Assert.True(File.Exists(data.MyDir + f), f);
             form.Dispose();
+
+            // a lesson whose data cannot be read builds no pages and brings the lesson list back
+            form = Open();
+            File.Move(Root + "Classroom/cls2.bin", Root + "cls2.bak");
+            try
+            {
+                Call(form, "SelectLesson", 1);
+                Pump(() => Get<Label>(form, "LessonDescLabel").Text == "  منوی اصلی" || Get<ToolStrip>(form, "MainMenutoolStrip").Items.Count > 0);
+            }
+            finally
+            {
+                File.Move(Root + "cls2.bak", Root + "Classroom/cls2.bin");
+            }
+            Assert.Empty(Get<ToolStrip>(form, "MainMenutoolStrip").Items);
+            Assert.Equal("  منوی اصلی", Get<Label>(form, "LessonDescLabel").Text);
+            form.Dispose();
         }
 
         [Fact]
@@ -69,6 +85,11 @@ namespace eLearning.Tests
             Assert.Equal("pic1.jpg", PageControl(form, "pixbutton_2").Tag);
             Assert.Equal("Picture of the dialogue", Get<ToolTip>(form, "toolTip1").GetToolTip(PageControl(form, "pixbutton_2")));
             Assert.Equal("extra.txt;hello.mp3", PageControl(form, "downloadbutton_8").Tag);
+
+            // a page without its picture, and a code that names no control
+            File.WriteAllText(Data(form).MyDir + "page9.med", "<starbutton>\nx\n70;20;40;40\n<soundbutton>\nhello.mp3\n20;20;40;40\n");
+            Call(form, "ShowBookViewer", "page9");
+            Assert.Equal(new Point(20, 20), PageControl(form, "soundbutton_0").Location);
             form.Dispose();
         }
 
@@ -131,6 +152,8 @@ namespace eLearning.Tests
             Assert.True(pix.Visible);
             Assert.Equal("Picture of the dialogue", pix.Text);
             Assert.Equal(300, Get<PictureBox>(pix, "BookPBox").Image.Width);
+            pix.ClearForm();
+            Assert.Null(Get<PictureBox>(pix, "BookPBox").Image);
             pix.Close();
             Assert.False(pix.Visible);
 
@@ -155,6 +178,10 @@ namespace eLearning.Tests
             Assert.True(htm.Visible);
             Assert.Equal("Grammar notes", htm.Text);
             Assert.Contains("I'm fine", File.ReadAllText(Data(form).MyDir + "note.htm"));
+
+            // a web address in the popup goes to the browser as it is written
+            Call(htm, "LessonwebBrowser_Navigating", null, new WebBrowserNavigatingEventArgs(new Uri("http://www.valroren.example/Course/Page?ID=Ab"), ""));
+            Pump(() => Programs().Contains("IExplore.exe http://www.valroren.example/Course/Page?ID=Ab&utm_source=windows&utm_medium=sampleenglish&utm_campaign=windows_application&utm_version=1"));
             form.Dispose();
         }
 
@@ -211,9 +238,11 @@ namespace eLearning.Tests
             Call(form, "WebBtn_Click", null, null);
             Assert.True((bool)Call(form, "RunValroRenUrl", "http://www.valroren.example/etest"));
             Call(form, "PdftoolStripButton_Click", null, null);
+            Call(form, "LessonwebBrowser_Navigating", null, new WebBrowserNavigatingEventArgs(new Uri("http://www.valroren.example/Course/Lesson?ID=Cd"), ""));
             string utm = "?utm_source=windows&utm_medium=sampleenglish&utm_campaign=windows_application&utm_version=1";
             Pump(() => Programs().Contains("IExplore.exe http://www.ValroRen.example/Course/" + utm)
                 && Programs().Contains("IExplore.exe http://www.valroren.example/etest/" + utm)
+                && Programs().Contains("IExplore.exe http://www.valroren.example/Course/Lesson?ID=Cd&" + utm.Substring(1))
                 && Programs().Any(l => l.StartsWith("Explorer.exe " + Root + "PDF")));
             form.Dispose();
         }

@@ -49,7 +49,19 @@ namespace eLearning.Tests
         [Fact]
         public void FlashCardsPlayACardAndScoreTheQuiz()
         {
-            AlbumForm dlg = new AlbumForm(ExtractedDir(), "cards.m3x");
+            string dir = ExtractedDir();
+            // two cards, the second without its picture: the quiz offers both words
+            File.WriteAllText(dir + "two.m3x", "hello;card1.jpg;word1.mp3\ngood morning;nopic.jpg;word2.mp3\n");
+            AlbumForm two = new AlbumForm(dir, "two.m3x");
+            two.Show();
+            Call(two, "NextBtn_Click", null, null);
+            Assert.Null(Get<PictureBox>(two, "BookPBox").Image);
+            Answer(DialogResult.Yes);
+            Call(two, "NextBtn_Click", null, null);
+            Assert.Equal(new[] { "good morning", "hello" }, new[] { "rb1", "rb2" }.Select(n => Get<RadioButton>(two, n).Text).OrderBy(t => t));
+            two.Close();
+
+            AlbumForm dlg = new AlbumForm(dir, "cards.m3x");
             dlg.Show();
             Assert.True(Get<ProgressBar>(dlg, "PlayProgressBar").Visible);
             WaitForSoundEnd(dlg);

@@ -99,7 +99,7 @@ namespace eLearning
 
         private void HtmForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            e.Cancel = true;
+            e.Cancel = e.CloseReason == CloseReason.UserClosing;
             if(this.WindowState != FormWindowState.Normal)
                 WindowState = FormWindowState.Normal;
             Hide();
@@ -122,7 +122,7 @@ namespace eLearning
             if (url.Contains("http://") || url.Contains("https://"))
             {
                 e.Cancel = true;
-                OpenExternalWebPage(url);
+                OpenExternalWebPage(e.Url.ToString());
                 return;
             }
         }
@@ -152,7 +152,11 @@ namespace eLearning
                     url = MakeExternalUrl(url);
                 System.Diagnostics.Process.Start("IExplore.exe", url);
             }
-            catch{}
+            catch (Exception ex)
+            {
+                MessageBox.Show(ex.Message, "خطا", MessageBoxButtons.OK,
+                   MessageBoxIcon.Error, MessageBoxDefaultButton.Button1);
+            }
 
         }
 

@@ -214,7 +214,8 @@ namespace eLearning
             else if (CurrentPageNumber == (2 + alLyricsEn.Count))
             {
                 //Quiz
-                panel1.Controls.Clear();
+                while (panel1.Controls.Count > 0)
+                    panel1.Controls[0].Dispose();
 
                 List<int> samplesIndex = new List<int>(alLyricsEn.Count);
                 List<int> samples2Index = new List<int>(alLyricsEn.Count);

@@ -32,6 +32,8 @@ namespace eLearning
 
         public void setColor(Color foreground1, Color foreground2)
         {
+            foregroundPen1.Dispose();
+            foregroundPen2.Dispose();
             foregroundPen1 = new Pen(foreground1, 2);
             foregroundPen2 = new Pen(foreground2, 2);
         }
@@ -191,6 +193,11 @@ namespace eLearning
             if (disposing && (components != null))
             {
                 components.Dispose();
+            }
+            if (disposing)
+            {
+                foregroundPen1.Dispose();
+                foregroundPen2.Dispose();
             }
             base.Dispose(disposing);
         }
