@@ -79,7 +79,7 @@ namespace eLearning
             this.cbLyricsEn.TabIndex = 39;
             this.cbLyricsEn.Text = "متن انگلیسی";
             this.cbLyricsEn.UseVisualStyleBackColor = true;
-            this.cbLyricsEn.CheckedChanged += new System.EventHandler(this.checkBox1_CheckedChanged);
+            this.cbLyricsEn.CheckedChanged += new System.EventHandler(this.cbLyricsEn_CheckedChanged);
             // 
             // radioButton2
             // 

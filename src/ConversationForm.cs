@@ -398,7 +398,7 @@ namespace eLearning
             WListBox2.ClearSelection();
         }
         //Lyrics Checkbox
-        private void checkBox1_CheckedChanged(object sender, EventArgs e)
+        private void cbLyricsEn_CheckedChanged(object sender, EventArgs e)
         {
             FillWListBox();
         }

@@ -101,7 +101,7 @@ namespace eLearning
             StartPosition = FormStartPosition.Manual;
             Text = "نمایش متن";
             FormClosing += new FormClosingEventHandler(HelperForm_FormClosing);
-            Load += new EventHandler(PixForm_Load);
+            Load += new EventHandler(PixMediaForm_Load);
             PanelPBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(BookPBox)).EndInit();
             MediaPanel.ResumeLayout(false);

@@ -143,7 +143,7 @@ namespace eLearning
             MainParttoolStrip.Items[0].Tag = "play.bmp";
             PanelPBox.Select();
         }
-        private void PixForm_Load(object sender, EventArgs e)
+        private void PixMediaForm_Load(object sender, EventArgs e)
         {
             ToolStripItem[] Btns = new ToolStripItem[2];
             int i = 0;

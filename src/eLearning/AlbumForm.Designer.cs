@@ -253,7 +253,7 @@ namespace eLearning {
             this.rb3.TabStop = true;
             this.rb3.Text = "radioButton3";
             this.rb3.UseVisualStyleBackColor = true;
-            this.rb3.Click += new System.EventHandler(this.rb_button);
+            this.rb3.Click += new System.EventHandler(this.rb_Click);
             // 
             // rb2
             // 
@@ -268,7 +268,7 @@ namespace eLearning {
             this.rb2.TabStop = true;
             this.rb2.Text = "radioButton2";
             this.rb2.UseVisualStyleBackColor = true;
-            this.rb2.Click += new System.EventHandler(this.rb_button);
+            this.rb2.Click += new System.EventHandler(this.rb_Click);
             // 
             // rb1
             // 
@@ -283,7 +283,7 @@ namespace eLearning {
             this.rb1.TabStop = true;
             this.rb1.Text = "radioButton1";
             this.rb1.UseVisualStyleBackColor = true;
-            this.rb1.Click += new System.EventHandler(this.rb_button);
+            this.rb1.Click += new System.EventHandler(this.rb_Click);
             // 
             // saveFileDialog1
             // 
@@ -310,7 +310,7 @@ namespace eLearning {
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterParent;
             this.Text = "نمایش فلش کارت";
             this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HelperForm_FormClosing);
-            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.PronunciationForm_FormClosed);
+            this.FormClosed += new System.Windows.Forms.FormClosedEventHandler(this.AlbumForm_FormClosed);
             this.Load += new System.EventHandler(this.AlbumForm_Load);
             this.Shown += new System.EventHandler(this.AlbumForm_Shown);
             this.MediaPanel.ResumeLayout(false);

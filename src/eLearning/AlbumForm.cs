@@ -221,7 +221,7 @@ Wlabel.Text = "[" + (CurrentIndex + 1).ToString() + "/" + alLyricsEn.Count.ToStr
                 MyConversationCheck.Record(comboBox1.SelectedIndex, CurrentIndex,false);//start recording
         }
 
-        private void PronunciationForm_FormClosed(object sender, FormClosedEventArgs e)
+        private void AlbumForm_FormClosed(object sender, FormClosedEventArgs e)
         {
             if (MyConversationCheck != null) MyConversationCheck.Dispose();
         }
@@ -352,7 +352,7 @@ Wlabel.Text = "[" + (CurrentIndex + 1).ToString() + "/" + alLyricsEn.Count.ToStr
             Navigate();
         }
 
-        private void rb_button(object sender, EventArgs e)
+        private void rb_Click(object sender, EventArgs e)
         {
             rb1.BackColor = Color.Transparent;
             rb2.BackColor = Color.Transparent;

@@ -78,7 +78,7 @@ namespace eLearning.Tests
             {
                 RadioButton rb = new[] { "rb1", "rb2", "rb3" }.Select(n => Get<RadioButton>(dlg, n)).FirstOrDefault(r => r.Text == answers[i])
                     ?? new[] { "rb1", "rb2", "rb3" }.Select(n => Get<RadioButton>(dlg, n)).First(r => r.Text != "thank you");
-                Call(dlg, "rb_button", rb, null);
+                Call(dlg, "rb_Click", rb, null);
                 Answer(DialogResult.OK);
                 Call(dlg, "NextBtn_Click", null, null);
             }
