@@ -334,7 +334,7 @@ namespace eLearning
 
         private void ReturnMainBtn_Click(object sender, EventArgs e)
         {
-            MaintabControl.SelectedIndex = 0;
+            MaintabControl.SelectedIndex = PAGE_Load;
         }
 
         private void MainPart_Btn_Click(object sender, EventArgs e)
@@ -449,7 +449,7 @@ namespace eLearning
             if (SelectedSubPart + 1 < MyeLearningData.ElearningSubPartInfo.Count)
                 SelectPart(SelectedSubPart + 1);
             else
-                MaintabControl.SelectedIndex = 0;
+                MaintabControl.SelectedIndex = PAGE_Load;
         }
 
         private void GoBackPage()
@@ -460,7 +460,7 @@ namespace eLearning
 
         private void MaintabControl_SelectedIndexChanged(object sender, EventArgs e)
         {
-            if (MaintabControl.SelectedIndex == 0)
+            if (MaintabControl.SelectedIndex == PAGE_Load)
             {
                 RegMenutoolStrip.Show();
                 LessonlistView.Show();
@@ -477,11 +477,11 @@ namespace eLearning
                 MainForm_Resize(sender, e);
             }
 
-            if (MaintabControl.SelectedIndex == 1)
+            if (MaintabControl.SelectedIndex == PAGE_Html)
                 LessonwebBrowser.Select();
-            else if (MaintabControl.SelectedIndex == 0)
+            else if (MaintabControl.SelectedIndex == PAGE_Load)
                 LessonlistView.Select();
-            else if (MaintabControl.SelectedIndex == 2)
+            else if (MaintabControl.SelectedIndex == PAGE_Pix)
                 BookTabPage.Select();
         }
 
@@ -552,10 +552,10 @@ namespace eLearning
 
         private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
         {
-            if (MaintabControl.SelectedIndex != 0)
+            if (MaintabControl.SelectedIndex != PAGE_Load)
             {
                 e.Cancel = true;
-                MaintabControl.SelectedIndex = 0;
+                MaintabControl.SelectedIndex = PAGE_Load;
                 return;
             }
 
@@ -580,7 +580,7 @@ namespace eLearning
         private void ShowHtmlData(string MyText)
         {
             LessonwebBrowser.DocumentText = MyText;
-            MaintabControl.SelectedIndex = 1;
+            MaintabControl.SelectedIndex = PAGE_Html;
 
             // Clear Part
             MainParttoolStrip.Hide();

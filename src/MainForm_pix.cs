@@ -28,7 +28,7 @@ namespace eLearning
 
         private ACC_DATA ShowBookViewer(string PageNumber)
         {
-            MaintabControl.SelectedIndex = 2;
+            MaintabControl.SelectedIndex = PAGE_Pix;
             BookTabPage.AutoScroll = false;
 
             LoadCentralPage(PageNumber);
@@ -625,7 +625,7 @@ namespace eLearning
             else
                 LessonwebBrowser.DocumentText = "";
 
-            MaintabControl.SelectedIndex = 1;
+            MaintabControl.SelectedIndex = PAGE_Html;
             LessonwebBrowser.Select();
             Acc.bRequestQuery = false;
 
