@@ -8,7 +8,7 @@ namespace eLearning
     {
         string[] alNumbers = { "اول", "یکم", "دوم", "سوم", "چهارم", "پنجم", "ششم", "هفتم", "هشتم", "نهم", "دهم", "یازدهم", "دوازدهم", "سیزدهم", "چهاردهم", "پانزدهم", "شانزدهم", "هفدهم", "هجدهم", "نوزدهم", "بیستم", "سی ام", "چهلم", "پنجاهم", "شصتم", "هفتادم", "هشتادم", "نودم", "یکصدم", "بیست و", "سی و", "چهل و", "پنجاه و", "شصت و", "هفتاد و", "هشتاد و", "نود و", "صد و" };
 
-        private string GetWeekly(int n)
+        private string GetOrdinal(int n)
         {
             if (n < 1) n = 0;
             if (n == 1) return alNumbers[0];
@@ -24,13 +24,13 @@ namespace eLearning
             if (n < 200)
             {
                 n -= 100;
-                string cadword = alNumbers[37];
-                if (n == 1) return cadword + alNumbers[1];
-                if (n < 21) return cadword + alNumbers[n];
+                string hundredWord = alNumbers[37];
+                if (n == 1) return hundredWord + alNumbers[1];
+                if (n < 21) return hundredWord + alNumbers[n];
                 int iGhesmat = n / 10 - 2;
                 int iBaghi = n % 10;
-                if (n % 10 == 0) return alNumbers[37] + alNumbers[20 + iGhesmat];
-                return alNumbers[37] + alNumbers[29 + iGhesmat] + alNumbers[iBaghi];
+                if (n % 10 == 0) return hundredWord + alNumbers[20 + iGhesmat];
+                return hundredWord + alNumbers[29 + iGhesmat] + alNumbers[iBaghi];
             }
             return n.ToString();
         }
@@ -67,7 +67,6 @@ namespace eLearning
             if (iduration < 0) iduration = 0;
 
             DateTime date = DateTime.Now;
-            var culture = new System.Globalization.PersianCalendar();
             int nCounter = 1;
             int duration = (iduration + 1);
 
@@ -96,7 +95,7 @@ namespace eLearning
             for (int f = 0; f < LessonTitles.Length; f++)
             {
                 output += "<tr><td style=\"text-align: center; color: #FFFFFF; background-color: #2196F3; padding: .2em 1em .2em 1em;\">";
-                output += "روز " + GetWeekly(nCounter) + "</td>";
+                output += "روز " + GetOrdinal(nCounter) + "</td>";
                 nCounter += duration;
 
                 output += "<td style=\"text-align: right; color: #FFFFFF; background-color: #2196F3; padding: .2em 1em .2em 1em;\">";
@@ -132,15 +131,15 @@ namespace eLearning
             if (odate == DateTime.MinValue) return "- ";
             DateTime date = odate;
             var pc = GetPersianCalendar(ref date);
-            string xStr = "شنبه";
-            if (pc.GetDayOfWeek(date) == DayOfWeek.Sunday) xStr = "یکشنبه";
-            if (pc.GetDayOfWeek(date) == DayOfWeek.Monday) xStr = "دوشنبه";
-            if (pc.GetDayOfWeek(date) == DayOfWeek.Tuesday) xStr = "سه شنبه";
-            if (pc.GetDayOfWeek(date) == DayOfWeek.Wednesday) xStr = "چهارشنبه";
-            if (pc.GetDayOfWeek(date) == DayOfWeek.Thursday) xStr = "پنجشنبه";
-            if (pc.GetDayOfWeek(date) == DayOfWeek.Friday) xStr = "جمعه";
+            string dayName = "شنبه";
+            if (pc.GetDayOfWeek(date) == DayOfWeek.Sunday) dayName = "یکشنبه";
+            if (pc.GetDayOfWeek(date) == DayOfWeek.Monday) dayName = "دوشنبه";
+            if (pc.GetDayOfWeek(date) == DayOfWeek.Tuesday) dayName = "سه شنبه";
+            if (pc.GetDayOfWeek(date) == DayOfWeek.Wednesday) dayName = "چهارشنبه";
+            if (pc.GetDayOfWeek(date) == DayOfWeek.Thursday) dayName = "پنجشنبه";
+            if (pc.GetDayOfWeek(date) == DayOfWeek.Friday) dayName = "جمعه";
 
-            string fa = xStr + " " + pc.GetYear(date) + "/" + pc.GetMonth(date) + "/" + pc.GetDayOfMonth(date);
+            string fa = dayName + " " + pc.GetYear(date) + "/" + pc.GetMonth(date) + "/" + pc.GetDayOfMonth(date);
             if (bShortData) return fa;
 
             fa += " ، ساعت " + pc.GetHour(date) + ":" + pc.GetMinute(date);

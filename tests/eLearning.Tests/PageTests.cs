@@ -82,7 +82,7 @@ namespace eLearning.Tests
             TimeTableForm dlg = new TimeTableForm(Root, data.ElearningClassroomInfo.ClassTitle, data.ElearningClassroomInfo.LessonTitles, data.ElearningClassroomInfo.LessonDescriptions);
             Get<ComboBox>(dlg, "cbDurations").SelectedIndex = 2;
             Get<ComboBox>(dlg, "cbLessons").SelectedIndex = 1;
-            Assert.Equal(new[] { "اول", "چهارم", "بیستم", "سی ام" }, new[] { 1, 4, 20, 30 }.Select(n => (string)Call(dlg, "GetWeekly", n)));
+            Assert.Equal(new[] { "اول", "چهارم", "بیستم", "سی ام" }, new[] { 1, 4, 20, 30 }.Select(n => (string)Call(dlg, "GetOrdinal", n)));
             Assert.Equal("پنجشنبه 1405/9/19", dlg.Hejri2(new DateTime(2026, 12, 10, 12, 0, 0, DateTimeKind.Utc), true));
             Assert.Equal("شنبه 1405/1/1 ، ساعت 1:30", dlg.Hejri2(new DateTime(2026, 3, 20, 21, 0, 0, DateTimeKind.Utc)));
             dlg.Dispose();
