@@ -78,12 +78,12 @@ namespace eLearning
                     maxSamp2 = Math.Max(tsamples2[i], maxSamp2);
                     minSamp2 = Math.Min(tsamples2[i], minSamp2);
                 }
-                float ratiodB = maxSamp1 / maxSamp2;
+                float ratio = maxSamp1 / maxSamp2;
                 //scale samples2 to samples1
                 for (int i = 0; i < tsamples2.Count; i++)
-                    retList.Add(tsamples2[i] * ratiodB);
+                    retList.Add(tsamples2[i] * ratio);
                 //determine difference to be ignored
-                minSamp2 *= 1.4f * ratiodB;
+                minSamp2 *= 1.4f * ratio;
                 //find where playing ended
 
 
@@ -138,23 +138,23 @@ namespace eLearning
                 pe.Graphics.SmoothingMode = System.Drawing.Drawing2D.SmoothingMode.AntiAlias;
                 List<float> tlist2 = RegulateRecordedList();
                 //determine max duration of both curves - total duration
-                float maxDurar = Math.Max(tsamples1.Count, tlist2.Count);
-                if (maxDurar < 1) 
+                float maxDuration = Math.Max(tsamples1.Count, tlist2.Count);
+                if (maxDuration < 1) 
                     return;
                 if (tsamples1.Count > 1)
                 {   //first list has some length - draw it
                     PointF[] tplist1 = new PointF[tsamples1.Count];
-                    float tmam1 = tsamples1[0];
+                    float tmax1 = tsamples1[0];
                     float tmin1 = tsamples1[0];
                     //determine max and min
                     for (int i = 1; i < tsamples1.Count; i++)
                     {
-                        tmam1 = Math.Max(tmam1, tsamples1[i]);
+                        tmax1 = Math.Max(tmax1, tsamples1[i]);
                         tmin1 = Math.Min(tmin1, tsamples1[i]);
                     }
                     //calculate points
                     for (int i = 0; i < tsamples1.Count; i++)
-                        tplist1[i] = new PointF(( i * this.ClientSize.Width ) / maxDurar, this.ClientSize.Height - ((tsamples1[i] - tmin1) * this.ClientSize.Height / (tmam1 - tmin1)));
+                        tplist1[i] = new PointF(( i * this.ClientSize.Width ) / maxDuration, this.ClientSize.Height - ((tsamples1[i] - tmin1) * this.ClientSize.Height / (tmax1 - tmin1)));
                     //draw down to given client size
                     pe.Graphics.DrawLines(foregroundPen1, tplist1);
                 }//end of drawing first curve
@@ -163,17 +163,17 @@ namespace eLearning
                 if (tlist2.Count > 1)
                 {//second list has some length - draw it
                     PointF[] tplist2 = new PointF[tlist2.Count];
-                    float tmam2 = tlist2[0];
+                    float tmax2 = tlist2[0];
                     float tmin2 = tlist2[0];
                     //determine max and min
                     for (int i = 1; i < tlist2.Count; i++)
                     {
-                        tmam2 = Math.Max(tmam2, tlist2[i]);
+                        tmax2 = Math.Max(tmax2, tlist2[i]);
                         tmin2 = Math.Min(tmin2, tlist2[i]);
                     }
                     //calculate points
                     for(int i=0; i<tlist2.Count;i++)
-                        tplist2[i] = new PointF((i * this.ClientSize.Width) / maxDurar, this.ClientSize.Height - ((tlist2[i] - tmin2) * this.ClientSize.Height / (tmam2 - tmin2)));
+                        tplist2[i] = new PointF((i * this.ClientSize.Width) / maxDuration, this.ClientSize.Height - ((tlist2[i] - tmin2) * this.ClientSize.Height / (tmax2 - tmin2)));
                     //draw down to given client size
                     pe.Graphics.DrawLines(foregroundPen2, tplist2);
                 }//end of drawing second curve
