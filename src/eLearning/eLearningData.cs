@@ -417,10 +417,10 @@ namespace eLearning
                 return;
             }
 
-            FileInfo fief = new FileInfo(fullPath);
-            if (fief.Exists)
+            FileInfo fileInfo = new FileInfo(fullPath);
+            if (fileInfo.Exists)
             {
-                if (fief.Length > 0)
+                if (fileInfo.Length > 0)
                 {
                     // Skip bytes
                     if (ifilelength > 0)
@@ -432,7 +432,7 @@ namespace eLearning
             {
                 byte[] buffer = bReader.ReadBytes(ifilelength);
 
-                FileStream Outfs = fief.Create();
+                FileStream Outfs = fileInfo.Create();
                 Outfs.Write(buffer, 0, buffer.Length);
                 Outfs.Flush();
                 Outfs.Close();
@@ -695,19 +695,15 @@ namespace eLearning
             try
             {
                 string str = "";
-                Encoding mycode;
                 using (var sr = new StreamReader(File.OpenRead(file1)))
                 {
                     str = sr.ReadToEnd();
-                    mycode =sr.CurrentEncoding;
                     sr.Close();
                 }
 
-                string RSR = REN(str);
-
                 using (StreamWriter sw = new StreamWriter(File.OpenWrite(file2)))
                 {
-                    sw.Write(RSR);
+                    sw.Write(REN(str));
                     sw.Flush();
                     sw.Close();
                 }
@@ -825,7 +821,7 @@ namespace eLearning
                 int iFile = 1;
                 List<string> alDataFileNames = new List<string>();
 
-                using (BinaryWriter bw = new BinaryWriter((Stream)File.Create(ElearningPathDir + "cls")))
+                using (BinaryWriter bw = new BinaryWriter(File.Create(ElearningPathDir + "cls")))
                 {
                     WriteBinString(bw, sr.ReadLine(), 11813);
                     WriteBinString(bw, sr.ReadLine(), 11813);
@@ -861,10 +857,10 @@ namespace eLearning
                     if (bWinMode == true)
                     {
                         alDataFileNames.Clear();
-                        using (BinaryWriter bwr = new BinaryWriter((Stream)File.Create(ElearningPathDir + "cls.ic")))
+                        using (BinaryWriter bwr = new BinaryWriter(File.Create(ElearningPathDir + "cls.ic")))
                         {
-                            for (int iii = 0; iii < alFileNames.Count; iii++)
-                                AppendData(bwr, iEncode, srcDir, alFileNames[iii], ref alDataFileNames);
+                            for (int i = 0; i < alFileNames.Count; i++)
+                                AppendData(bwr, iEncode, srcDir, alFileNames[i], ref alDataFileNames);
 
                             WriteBinString(bwr, "null", iEncode);
                             bwr.Flush();
@@ -875,7 +871,7 @@ namespace eLearning
                     
                     BinaryWriter bwb = null;
                     if (bWinMode == true)
-                        bwb = new BinaryWriter((Stream)File.Create(ElearningPathDir + "cls" + iFile.ToString() + ".bin"));
+                        bwb = new BinaryWriter(File.Create(ElearningPathDir + "cls" + iFile.ToString() + ".bin"));
 
                     while ((codestr = sr.ReadLine()) != null)
                     {
@@ -890,7 +886,7 @@ namespace eLearning
                                     bwb.Close();
                                 }
                                 iFile++;
-                                bwb = new BinaryWriter((Stream)File.Create(ElearningPathDir + "cls" + iFile.ToString() + ".bin"));
+                                bwb = new BinaryWriter(File.Create(ElearningPathDir + "cls" + iFile.ToString() + ".bin"));
                             }
                             else
                             {
@@ -1773,14 +1769,14 @@ namespace eLearning
                 int iWrongAnswer = 0;
                 DateTime MyDate = DateTime.MinValue;
                 string sDuration = "";
-                string strTremin = "";
+                string strTitle = "";
                 try
                 {
                     using (var brq = new BinaryReader(File.OpenRead(f)))
                     {
                         iLesson = DecodeInt(brq.ReadInt32(), ElearningClassroomInfo.ClassID);
                         iSubPart = DecodeInt(brq.ReadInt32(), ElearningClassroomInfo.ClassID);
-                        strTremin = DecodeString(brq.ReadString(), ElearningClassroomInfo.ClassID);
+                        strTitle = DecodeString(brq.ReadString(), ElearningClassroomInfo.ClassID);
                         MyDate = Convert.ToDateTime(DecodeString(brq.ReadString(), ElearningClassroomInfo.ClassID));
                         sDuration = DecodeString(brq.ReadString(), ElearningClassroomInfo.ClassID);
                         iCorrectAnswer = DecodeInt(brq.ReadInt32(), ElearningClassroomInfo.ClassID);
@@ -1793,7 +1789,7 @@ namespace eLearning
                     MyReport += "</td><td style=\"text-align: center; color: #FFFFFF; background-color: #00ACC1;padding: .4em; font-size: small;\">";
                     MyReport += Hejri2(MyDate);
                     MyReport += "</td><td style=\"text-align: left;padding: .4em;\">";
-                    MyReport += strTremin.Replace("|", "<br />");
+                    MyReport += strTitle.Replace("|", "<br />");
                     MyReport += "</td><td style=\"text-align: center;padding: .4em;\">";
                     MyReport += iSubPart.ToString();
                     MyReport += "</td><td style=\"text-align: center;padding: .4em;\">";
