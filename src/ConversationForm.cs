@@ -225,13 +225,13 @@ namespace eLearning
 
 
 
-                Random mymod = new Random();
+                Random rnd = new Random();
 
                 samplesIndex.Add(0);
                 samplesIndex.Add(alLyricsEn.Count - 1);
                 while (samplesIndex.Count < alLyricsEn.Count)
                 {
-                    int k = mymod.Next(0, alLyricsEn.Count - 1);
+                    int k = rnd.Next(0, alLyricsEn.Count - 1);
                     if (!samplesIndex.Contains(k))
                         samplesIndex.Add(k);
                 }
@@ -322,7 +322,7 @@ namespace eLearning
         //Play Music   
         private void PlayBtn_Click(object sender, EventArgs e)
         {
-            try { int j = (int)PlayBtn.Tag; if (j != 1) return; }
+            try { if ((int)PlayBtn.Tag != 1) return; }
             catch { }
             int index = -1;
             try
@@ -335,7 +335,7 @@ namespace eLearning
         //Start Recording according to Current Page Number                
         private void RecordBtn_Click(object sender, EventArgs e)
         {
-            try { int j = (int)RecBtn.Tag; if (j != 1) return; }
+            try { if ((int)RecBtn.Tag != 1) return; }
             catch { }
 
             int index = -1;
@@ -492,7 +492,7 @@ namespace eLearning
         //Save Record
         private void SaveBtn_Click(object sender, EventArgs e)
         {
-            try { int j = (int)SaveBtn.Tag; if (j != 1) return; }
+            try { if ((int)SaveBtn.Tag != 1) return; }
             catch { }
             if (MyConversationCheck.RecordedFileName.Equals(""))
             {
@@ -593,8 +593,7 @@ namespace eLearning
         {
             try {
                 ComboBox cb = (ComboBox)sender;
-                int j = (int)cb.Tag;
-                if(j == cb.SelectedIndex)
+                if ((int)cb.Tag == cb.SelectedIndex)
                     cb.BackColor = Color.LimeGreen;
                 else
                     cb.BackColor = Color.OrangeRed;
